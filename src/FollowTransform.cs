@@ -1,0 +1,26 @@
+[System.Serializable]
+public class FollowTransform : UnityEngine.MonoBehaviour {
+    public UnityEngine.Transform targetTransform;
+    public bool faceForward;
+
+    private UnityEngine.Transform thisTransform;
+	
+	public FollowTransform() {
+	}
+    /// <summary>
+    /// Caches the transform once so Update does not fetch it every frame.
+    /// </summary>
+    public override void Start() {
+        thisTransform = this.transform;
+    }
+    public override void Update() {
+        // Position is copied every frame; rotation follows only when faceForward is set.
+        thisTransform.position = targetTransform.position;
+        if (faceForward) {
+            thisTransform.forward = targetTransform.forward;
+        }
+    }
+    public override void Main() {
+
+    }
+}

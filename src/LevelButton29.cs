@@ -1,0 +1,18 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class LevelButton29 : MonoBehaviour {
+	
+	/// <summary>
+	/// The one-second wait lets sound and animation play before scene 29 loads.
+	/// </summary>
+	public virtual IEnumerator OnMouseDown() {
+		this.audio.Play();
+		this.animation.Play();
+		yield return new WaitForSeconds(1);
+		Application.LoadLevel(29);
+	}
+	
+	public virtual void Main() {}
+}

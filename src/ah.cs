@@ -1,0 +1,16 @@
+[System.Serializable]
+public class ah : UnityEngine.MonoBehaviour {
+    public UnityEngine.Transform target;
+    public ah() {
+    }
+    /// <summary>
+    /// Called when any camera starts rendering this object; target becomes the player.
+    /// </summary>
+    public override void OnBecameVisible() {
+        UnityEngine.Transform player = UnityEngine.GameObject.FindWithTag("Player").transform;
+        this.target = player;
+    }
+    public override void Main() {
+
+    }
+}

@@ -1,0 +1,90 @@
+/// <summary>
+/// Quick-time struggle: Fire1 presses made while the player is inside this trigger count as damage.
+/// </summary>
+[System.Serializable]
+public class quicktimehouse2 : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject blade;
+    public UnityEngine.GameObject hand;
+    public UnityEngine.Transform dead;
+    public int damage;
+    public UnityEngine.Transform blood;
+    public UnityEngine.Transform splat;
+    public UnityEngine.Transform splatt;
+    public UnityEngine.Transform splattt;
+    public quicktimehouse2() {
+    }
+    public override void OnTriggerEnter(UnityEngine.Collider hit) {
+        if (hit.tag == "Player") {
+            // GetButtonDown is true only in the frame of the press, so holding the button does not
+            // keep adding damage.
+            if (UnityEngine.Input.GetButtonDown("Fire1")) {
+                UnityEngine.Object.Instantiate(this.blood, this.transform.position, this.transform.rotation);
+                this.damage++;
+            }
+            // From two hits on, every call inverts these five active flags instead of setting a
+            // fixed state.
+            if (this.damage >= 2) {
+                this.blade.active = !this.blade.active;
+                this.hand.active = !this.hand.active;
+                this.splat.active = !this.splat.active;
+                this.splatt.active = !this.splatt.active;
+                this.splattt.active = !this.splattt.active;
+            }
+            // Exactly 3 hits end the struggle: normal game speed returns, this object goes and the
+            // dead prefab replaces it.
+            if (this.damage == 3) {
+                UnityEngine.Time.timeScale = 1;
+                // Destroy takes effect at the end of the frame, so the next line still reads this
+                // object's transform.
+                UnityEngine.Object.Destroy(this.gameObject);
+                UnityEngine.Object.Instantiate(this.dead, this.transform.position, this.transform.rotation);
+            }
+        }
+    }
+    /// <summary>
+    /// Same steps as OnTriggerEnter, repeated on each physics step while the player stays inside.
+    /// </summary>
+    public override void OnTriggerStay(UnityEngine.Collider hit) {
+        if (hit.tag == "Player") {
+            if (UnityEngine.Input.GetButtonDown("Fire1")) {
+                UnityEngine.Object.Instantiate(this.blood, this.transform.position, this.transform.rotation);
+                this.damage++;
+            }
+            if (this.damage >= 2) {
+                this.blade.active = !this.blade.active;
+                this.hand.active = !this.hand.active;
+                this.splat.active = !this.splat.active;
+                this.splatt.active = !this.splatt.active;
+                this.splattt.active = !this.splattt.active;
+            }
+            if (this.damage == 3) {
+                UnityEngine.Time.timeScale = 1;
+                UnityEngine.Object.Destroy(this.gameObject);
+                UnityEngine.Object.Instantiate(this.dead, this.transform.position, this.transform.rotation);
+            }
+        }
+    }
+    public override void OnTriggerExit(UnityEngine.Collider hit) {
+        if (hit.tag == "Player") {
+            if (UnityEngine.Input.GetButtonDown("Fire1")) {
+                UnityEngine.Object.Instantiate(this.blood, this.transform.position, this.transform.rotation);
+                this.damage++;
+            }
+            if (this.damage >= 2) {
+                this.blade.active = !this.blade.active;
+                this.hand.active = !this.hand.active;
+                this.splat.active = !this.splat.active;
+                this.splatt.active = !this.splatt.active;
+                this.splattt.active = !this.splattt.active;
+            }
+            if (this.damage == 3) {
+                UnityEngine.Time.timeScale = 1;
+                UnityEngine.Object.Destroy(this.gameObject);
+                UnityEngine.Object.Instantiate(this.dead, this.transform.position, this.transform.rotation);
+            }
+        }
+    }
+    public override void Main() {
+
+    }
+}

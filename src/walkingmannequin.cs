@@ -1,0 +1,12 @@
+[System.Serializable]
+public class walkingmannequin : UnityEngine.MonoBehaviour {
+    public walkingmannequin() {
+    }
+    public override void Start() {
+        // Moves one unit along its own forward axis, once, at start.
+        transform.Translate(UnityEngine.Vector3.forward * 1);
+    }
+    public override void Main() {
+
+    }
+}
