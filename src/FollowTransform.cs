@@ -10,17 +10,17 @@ public class FollowTransform : UnityEngine.MonoBehaviour {
     /// <summary>
     /// Caches the transform once so Update does not fetch it every frame.
     /// </summary>
-    public override void Start() {
+    public virtual void Start() {
         thisTransform = this.transform;
     }
-    public override void Update() {
+    public virtual void Update() {
         // Position is copied every frame; rotation follows only when faceForward is set.
         thisTransform.position = targetTransform.position;
         if (faceForward) {
             thisTransform.forward = targetTransform.forward;
         }
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }

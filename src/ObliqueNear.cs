@@ -16,7 +16,7 @@ public class ObliqueNear : UnityEngine.MonoBehaviour {
     /// Moves the near plane onto clipPlane, given in camera space, keeping the rest of the
     /// projection.
     /// </summary>
-    public override UnityEngine.Matrix4x4 CalculateObliqueMatrix(UnityEngine.Matrix4x4 projection, UnityEngine.Vector4 clipPlane) {
+    public virtual UnityEngine.Matrix4x4 CalculateObliqueMatrix(UnityEngine.Matrix4x4 projection, UnityEngine.Vector4 clipPlane) {
         // q is the frustum corner opposite the plane, brought back into camera space.
         UnityEngine.Vector4 q = projection.inverse * new UnityEngine.Vector4(
             UnityEngine.Mathf.Sign(clipPlane.x),
@@ -36,7 +36,7 @@ public class ObliqueNear : UnityEngine.MonoBehaviour {
     /// <summary>
     /// Runs before culling, so this frame culls and renders with the oblique matrix.
     /// </summary>
-    public override void OnPreCull() {
+    public virtual void OnPreCull() {
         UnityEngine.Matrix4x4 projection = this.camera.projectionMatrix;
         UnityEngine.Matrix4x4 viewMatix = this.camera.worldToCameraMatrix;
         UnityEngine.Vector3 cpos = viewMatix.MultiplyPoint(this.plane.position);
@@ -48,7 +48,7 @@ public class ObliqueNear : UnityEngine.MonoBehaviour {
         cplane.w = -UnityEngine.Vector3.Dot(cnormal, cpos);
         this.camera.projectionMatrix = this.CalculateObliqueMatrix(projection, cplane);
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }

@@ -3,7 +3,7 @@ public class SekteOn : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject sekte;
     public SekteOn() {
     }
-    public override void OnTriggerEnter(UnityEngine.Collider hit) {
+    public virtual void OnTriggerEnter(UnityEngine.Collider hit) {
         if (hit.tag == "Player") {
             // Toggles sekte rather than enabling it; destroying this trigger stops a second
             // toggle.
@@ -11,7 +11,7 @@ public class SekteOn : UnityEngine.MonoBehaviour {
             this.sekte.active = !this.sekte.active;
         }
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }

@@ -2,13 +2,13 @@
 public class ShotAnimation : UnityEngine.MonoBehaviour {
     public ShotAnimation() {
     }
-    public override void Update() {
+    public virtual void Update() {
         // Each Fire1 press plays the clip named ShotAnimation, which this Animation must contain.
         if (UnityEngine.Input.GetButtonDown("Fire1")) {
             this.animation.Play("ShotAnimation");
         }
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }

@@ -6,11 +6,11 @@ public class ah : UnityEngine.MonoBehaviour {
     /// <summary>
     /// Called when any camera starts rendering this object; target becomes the player.
     /// </summary>
-    public override void OnBecameVisible() {
+    public virtual void OnBecameVisible() {
         UnityEngine.Transform player = UnityEngine.GameObject.FindWithTag("Player").transform;
         this.target = player;
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }

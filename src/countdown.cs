@@ -30,7 +30,7 @@ public class countdown : MonoBehaviour
                 ((countdown) GetComponent(typeof(countdown))).enabled = false;
             	((score) GetComponent(typeof(score))).enabled = false;
             	((score_results) GetComponent(typeof(score_results))).enabled = true;
-            	((BackToExtras) GetComponent(typeof(BackToExtras))).enabled = true;
+            	((EscapeToLevel27) GetComponent(typeof(EscapeToLevel27))).enabled = true;
             }
         }
     }

@@ -3,7 +3,7 @@ public class letter : UnityEngine.MonoBehaviour {
     public UnityEngine.Texture2D zettel;
     public letter() {
     }
-    public override void OnGUI() {
+    public virtual void OnGUI() {
         UnityEngine.Transform player = UnityEngine.GameObject.FindWithTag("Player").transform;
         // The note shows only while Jump is held within 20 units of the player; releasing the key
         // hides it again.
@@ -16,7 +16,7 @@ public class letter : UnityEngine.MonoBehaviour {
             );
         }
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }

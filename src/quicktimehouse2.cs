@@ -13,7 +13,7 @@ public class quicktimehouse2 : UnityEngine.MonoBehaviour {
     public UnityEngine.Transform splattt;
     public quicktimehouse2() {
     }
-    public override void OnTriggerEnter(UnityEngine.Collider hit) {
+    public virtual void OnTriggerEnter(UnityEngine.Collider hit) {
         if (hit.tag == "Player") {
             // GetButtonDown is true only in the frame of the press, so holding the button does not
             // keep adding damage.
@@ -44,7 +44,7 @@ public class quicktimehouse2 : UnityEngine.MonoBehaviour {
     /// <summary>
     /// Same steps as OnTriggerEnter, repeated on each physics step while the player stays inside.
     /// </summary>
-    public override void OnTriggerStay(UnityEngine.Collider hit) {
+    public virtual void OnTriggerStay(UnityEngine.Collider hit) {
         if (hit.tag == "Player") {
             if (UnityEngine.Input.GetButtonDown("Fire1")) {
                 UnityEngine.Object.Instantiate(this.blood, this.transform.position, this.transform.rotation);
@@ -64,7 +64,7 @@ public class quicktimehouse2 : UnityEngine.MonoBehaviour {
             }
         }
     }
-    public override void OnTriggerExit(UnityEngine.Collider hit) {
+    public virtual void OnTriggerExit(UnityEngine.Collider hit) {
         if (hit.tag == "Player") {
             if (UnityEngine.Input.GetButtonDown("Fire1")) {
                 UnityEngine.Object.Instantiate(this.blood, this.transform.position, this.transform.rotation);
@@ -84,7 +84,7 @@ public class quicktimehouse2 : UnityEngine.MonoBehaviour {
             }
         }
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }

@@ -3,7 +3,7 @@ public class quit : UnityEngine.MonoBehaviour {
     public UnityEngine.Transform fadeout;
     public quit() {
     }
-    public override System.Collections.IEnumerator OnMouseDown() {
+    public virtual System.Collections.IEnumerator OnMouseDown() {
         UnityEngine.Screen.lockCursor = true;
         this.audio.Play();
         UnityEngine.Object.Instantiate(this.fadeout, this.transform.position, this.transform.rotation);
@@ -11,7 +11,7 @@ public class quit : UnityEngine.MonoBehaviour {
         yield return new UnityEngine.WaitForSeconds(2);
         UnityEngine.Application.Quit();
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }

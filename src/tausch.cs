@@ -3,7 +3,7 @@ public class tausch : UnityEngine.MonoBehaviour {
     public UnityEngine.Transform ersatzobjekt;
     public tausch() {
     }
-    public override void OnTriggerEnter(UnityEngine.Collider hit) {
+    public virtual void OnTriggerEnter(UnityEngine.Collider hit) {
         if (hit.tag == "Player") {
             // Destroy is deferred to frame end, so Instantiate still uses this object's position
             // and rotation.
@@ -11,7 +11,7 @@ public class tausch : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Instantiate(this.ersatzobjekt, this.transform.position, this.transform.rotation);
         }
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }

@@ -4,12 +4,12 @@ public class tausch2 : UnityEngine.MonoBehaviour {
     public float time;
     public tausch2() {
     }
-    public override System.Collections.IEnumerator Start() {
+    public virtual System.Collections.IEnumerator Start() {
         // Waits time seconds after start, then adds the replacement; this object itself stays.
         yield return new UnityEngine.WaitForSeconds(this.time);
         UnityEngine.Object.Instantiate(this.ersatzobjekt, this.transform.position, this.transform.rotation);
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }

@@ -16,7 +16,7 @@ public class thunder : MonoBehaviour {
 			// Integer overload excludes the maximum, so waits are 5 to 19 whole seconds.
 			yield return new WaitForSeconds(Random.Range(5, 20));
 			(GetComponent("stealth") as Behaviour).enabled = false;
-			(otherObject.GetComponent(typeof(BossQuickTimeEvent)) as BossQuickTimeEvent).enabled = true;
+			(otherObject.GetComponent(typeof(fight)) as fight).enabled = true;
 			// For the one-second flash, shooting is off and the boss event on; both swap back
 			// after.
 			this.light.intensity = 3;
@@ -24,7 +24,7 @@ public class thunder : MonoBehaviour {
 			yield return new WaitForSeconds(1);
 			this.light.intensity = 0;
 			(GetComponent("stealth") as Behaviour).enabled = true;
-			(otherObject.GetComponent(typeof(BossQuickTimeEvent)) as BossQuickTimeEvent).enabled = false;
+			(otherObject.GetComponent(typeof(fight)) as fight).enabled = false;
 		}
 	}
 	

@@ -2,11 +2,11 @@
 public class verschwinden : UnityEngine.MonoBehaviour {
     public verschwinden() {
     }
-    public override void Start() {
+    public virtual void Start() {
         // Removes the object a hundredth of a second after it starts.
         UnityEngine.Object.Destroy(this.gameObject, 0.01f);
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }

@@ -3,7 +3,7 @@ public class video3 : UnityEngine.MonoBehaviour {
     public UnityEngine.MovieTexture movieTexture;
     public video3() {
     }
-    public override void OnGUI() {
+    public virtual void OnGUI() {
         UnityEngine.GUI.DrawTexture(
             new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height),
             movieTexture
@@ -13,7 +13,7 @@ public class video3 : UnityEngine.MonoBehaviour {
         movieTexture.loop = false;
         ((UnityEngine.MovieTexture) this.renderer.material.mainTexture).Play();
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }

@@ -2,11 +2,11 @@
 public class walkingmannequin : UnityEngine.MonoBehaviour {
     public walkingmannequin() {
     }
-    public override void Start() {
+    public virtual void Start() {
         // Moves one unit along its own forward axis, once, at start.
         transform.Translate(UnityEngine.Vector3.forward * 1);
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }

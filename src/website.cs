@@ -2,13 +2,13 @@
 public class website : UnityEngine.MonoBehaviour {
     public website() {
     }
-    public override System.Collections.IEnumerator OnMouseDown() {
+    public virtual System.Collections.IEnumerator OnMouseDown() {
         UnityEngine.Screen.lockCursor = true;
         // Waits one second after locking the cursor before opening the page.
         yield return new UnityEngine.WaitForSeconds(1);
         UnityEngine.Application.OpenURL("http://www.game-studio.example/");
     }
-    public override void Main() {
+    public virtual void Main() {
 
     }
 }
