@@ -124,8 +124,7 @@ namespace UnityEngine
 
         public void Play()
         {
-            if (!isPlaying)
-                Engine.Log(name + " sound plays");
+            Engine.Log(name + " sound plays");
             isPlaying = true;
         }
 
