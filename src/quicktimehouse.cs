@@ -20,11 +20,12 @@ public class quicktimehouse : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Leaving restores normal speed at once, without waiting for the slowed delay.
+	/// Leaving spawns the object and restores normal speed at once, instead of after the slowed delay.
 	/// </summary>
 	public virtual void OnTriggerExit(Collider hit) {
 		if (hit.tag == "Player")
 		{
+			StopAllCoroutines();
 			Instantiate(ersatzobjekt, transform.position, transform.rotation);
 			Time.timeScale = 1;
 		}

@@ -11,19 +11,22 @@ public class quicktimehouse2 : UnityEngine.MonoBehaviour {
     public UnityEngine.Transform splat;
     public UnityEngine.Transform splatt;
     public UnityEngine.Transform splattt;
+    // The frame of the last call, so that the several physics steps of a frame, or its enter and
+    // stay, count a press only once.
+    private int frame = -1;
     public quicktimehouse2() {
     }
     public virtual void OnTriggerEnter(UnityEngine.Collider hit) {
-        if (hit.tag == "Player") {
+        if (hit.tag == "Player" && this.frame != UnityEngine.Time.frameCount) {
+            this.frame = UnityEngine.Time.frameCount;
             // GetButtonDown is true only in the frame of the press, so holding the button does not
             // keep adding damage.
             if (UnityEngine.Input.GetButtonDown("Fire1")) {
                 UnityEngine.Object.Instantiate(this.blood, this.transform.position, this.transform.rotation);
                 this.damage++;
             }
-            // From two hits on, every call inverts these five active flags instead of setting a
-            // fixed state.
-            if (this.damage >= 2) {
+            // From two hits on, each press inverts these five active flags.
+            if (this.damage >= 2 && UnityEngine.Input.GetButtonDown("Fire1")) {
                 this.blade.active = !this.blade.active;
                 this.hand.active = !this.hand.active;
                 this.splat.active = !this.splat.active;
@@ -42,15 +45,16 @@ public class quicktimehouse2 : UnityEngine.MonoBehaviour {
         }
     }
     /// <summary>
-    /// Same steps as OnTriggerEnter, repeated on each physics step while the player stays inside.
+    /// Same steps as OnTriggerEnter, repeated once a frame while the player stays inside.
     /// </summary>
     public virtual void OnTriggerStay(UnityEngine.Collider hit) {
-        if (hit.tag == "Player") {
+        if (hit.tag == "Player" && this.frame != UnityEngine.Time.frameCount) {
+            this.frame = UnityEngine.Time.frameCount;
             if (UnityEngine.Input.GetButtonDown("Fire1")) {
                 UnityEngine.Object.Instantiate(this.blood, this.transform.position, this.transform.rotation);
                 this.damage++;
             }
-            if (this.damage >= 2) {
+            if (this.damage >= 2 && UnityEngine.Input.GetButtonDown("Fire1")) {
                 this.blade.active = !this.blade.active;
                 this.hand.active = !this.hand.active;
                 this.splat.active = !this.splat.active;
@@ -65,12 +69,13 @@ public class quicktimehouse2 : UnityEngine.MonoBehaviour {
         }
     }
     public virtual void OnTriggerExit(UnityEngine.Collider hit) {
-        if (hit.tag == "Player") {
+        if (hit.tag == "Player" && this.frame != UnityEngine.Time.frameCount) {
+            this.frame = UnityEngine.Time.frameCount;
             if (UnityEngine.Input.GetButtonDown("Fire1")) {
                 UnityEngine.Object.Instantiate(this.blood, this.transform.position, this.transform.rotation);
                 this.damage++;
             }
-            if (this.damage >= 2) {
+            if (this.damage >= 2 && UnityEngine.Input.GetButtonDown("Fire1")) {
                 this.blade.active = !this.blade.active;
                 this.hand.active = !this.hand.active;
                 this.splat.active = !this.splat.active;

@@ -423,11 +423,17 @@ public class JobTests : Scene
         Time.timeScale = 0.1f;
         Touch(house, player, "OnTriggerExit");
         Assert.Equal((2, 1f), (Spawned("Shock"), Time.timeScale));
+        Touch(house, player);
+        Run(1);
+        Touch(house, player, "OnTriggerExit");
+        Run(5);
+        Assert.Equal(3, Spawned("Shock"));
 
         var (struggle, parts) = Struggle();
         for (int press = 1; press <= 3; press++)
         {
             Engine.Press("Fire1");
+            Touch(struggle, player, "OnTriggerStay");
             Touch(struggle, player, "OnTriggerStay");
             Engine.Frame();
         }

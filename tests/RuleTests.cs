@@ -37,13 +37,17 @@ public class RuleTests : Scene
         var (struggle, parts) = Struggle();
         Engine.Press("Fire1");
         Touch(struggle, player);
+        Touch(struggle, player, "OnTriggerStay");
         Engine.Frame();
         Touch(struggle, player, "OnTriggerStay");
         Assert.All(parts, part => Assert.True(part.active));
+        Engine.Frame();
         Engine.Press("Fire1");
         Touch(struggle, player, "OnTriggerExit");
         Assert.All(parts, part => Assert.False(part.active));
         Engine.Frame();
+        Touch(struggle, player, "OnTriggerStay");
+        Assert.All(parts, part => Assert.False(part.active));
         Assert.Equal(2, Get<quicktimehouse2>(struggle).damage);
         Assert.Equal((0.1f, 0), (Time.timeScale, Spawned("Dead")));
         Assert.Contains(struggle, Engine.objects);

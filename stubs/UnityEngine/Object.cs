@@ -118,6 +118,8 @@ namespace UnityEngine
         }
 
         public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
+
+        public void StopAllCoroutines() => Engine.coroutines.RemoveAll(c => c.owner == this);
     }
 
     public class Coroutine

@@ -9,6 +9,7 @@ namespace UnityEngine
     {
         public static float timeScale = 1;
         public static float deltaTime;
+        public static int frameCount => Engine.frame;
     }
 
     public static class AudioListener
