@@ -482,6 +482,10 @@ public class JobTests : Scene
         Assert.True(door.active);
         Engine.Press("Jump");
         Touch(trigger, player, "OnTriggerStay");
+        Touch(trigger, player, "OnTriggerStay");
+        Assert.False(door.active);
+        Engine.Frame();
+        Touch(trigger, player, "OnTriggerStay");
         Assert.False(door.active);
         Touch(trigger, player);
         Engine.Frame();
