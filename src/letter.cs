@@ -9,7 +9,9 @@ public class letter : UnityEngine.MonoBehaviour {
         // hides it again.
         if (UnityEngine.Vector3.Distance(this.transform.position, player.position) < 20
             && UnityEngine.Input.GetAxis("Jump") != 0) {
-            this.audio.Play();
+            if (!this.audio.isPlaying) {
+                this.audio.Play();
+            }
             UnityEngine.GUI.DrawTexture(
                 new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height),
                 this.zettel

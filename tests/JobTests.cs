@@ -192,6 +192,8 @@ public class JobTests : Scene
         Engine.Frame();
         Assert.Equal(new[] { "DrawTexture (0, 0, 1280, 720) note" }, Engine.screen);
         Assert.True(Get<AudioSource>(note).isPlaying);
+        Engine.Frame();
+        Assert.Single(Engine.log, line => line.EndsWith("Note sound plays"));
     }
 
     [Fact]
