@@ -6,7 +6,7 @@ public class timescale : MonoBehaviour {
 	public virtual void Update() {
 		// Forces normal speed every frame, overriding slow motion or freezes set elsewhere.
 		Time.timeScale = 1.0f;
-		AudioListener.volume = 100;
+		AudioListener.volume = 1;
 	}
 	
 	public virtual void Main() {}

@@ -324,8 +324,9 @@ public class JobTests : Scene
     {
         Make("Reset", typeof(timescale));
         Time.timeScale = 0.1f;
+        AudioListener.volume = 0.5f;
         Engine.Frame();
-        Assert.Equal((1f, 100f), (Time.timeScale, AudioListener.volume));
+        Assert.Equal((1f, 1f), (Time.timeScale, AudioListener.volume));
     }
 
     [Fact]
