@@ -13,10 +13,9 @@ public class StealthToggle : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         if (Input.GetKeyUp(KeyCode.Escape))
         {
-            if (this.paused == flag)
+            if (this.paused)
             {
                 this.paused = false;
                 // The component is looked up by name, so "enabled" is set through Boo's late-bound
@@ -28,7 +27,7 @@ public class StealthToggle : MonoBehaviour
                 this.paused = true;
             }
             // Checked after the toggle, so pausing disables "stealth" within the same key release.
-            if (this.paused == flag)
+            if (this.paused)
             {
                 RuntimeServices.SetProperty(this.GetComponent("stealth"), "enabled", false);
             }

@@ -7,8 +7,7 @@ public class ah : UnityEngine.MonoBehaviour {
     /// Called when any camera starts rendering this object; target becomes the player.
     /// </summary>
     public virtual void OnBecameVisible() {
-        UnityEngine.Transform player = UnityEngine.GameObject.FindWithTag("Player").transform;
-        this.target = player;
+        this.target = UnityEngine.GameObject.FindWithTag("Player").transform;
     }
     public virtual void Main() {
 

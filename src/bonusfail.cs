@@ -10,7 +10,7 @@ public class bonusfail : MonoBehaviour
         {
             // Each bullet that hits costs 50 points and spawns the points prefab.
             score.scores -= 50;
-            Transform clone = (Transform) Instantiate(points, transform.position, transform.rotation);
+            Instantiate(points, transform.position, transform.rotation);
         }
     }
     

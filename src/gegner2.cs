@@ -8,8 +8,7 @@ public class gegner2 : MonoBehaviour {
 	public virtual void Update () {
 		// Overwritten below every frame, so the player is always the look target.
 		if (target == null) target = transform;
-		var target1 = GameObject.FindWithTag("Player").transform;
-		target = target1;
+		target = GameObject.FindWithTag("Player").transform;
 		// LookAt also pitches the object toward the player's height.
 		transform.LookAt(target.position);
 	}

@@ -18,8 +18,8 @@ public class score : MonoBehaviour {
 	public virtual void OnTriggerEnter(Collider hit) {
 		if (hit.tag == "bullet")
 		{
-			var blood = Instantiate(Blut, transform.position, transform.rotation);
-			var pointsPopup = Instantiate(points, transform.position, transform.rotation);
+			Instantiate(Blut, transform.position, transform.rotation);
+			Instantiate(points, transform.position, transform.rotation);
 			// Each bullet hit adds 10; three hits show SCORE: 30.
 			scores += 10;
 		}
