@@ -38,10 +38,10 @@ public class ObliqueNear : UnityEngine.MonoBehaviour {
     /// </summary>
     public virtual void OnPreCull() {
         UnityEngine.Matrix4x4 projection = this.camera.projectionMatrix;
-        UnityEngine.Matrix4x4 viewMatix = this.camera.worldToCameraMatrix;
-        UnityEngine.Vector3 cpos = viewMatix.MultiplyPoint(this.plane.position);
+        UnityEngine.Matrix4x4 viewMatrix = this.camera.worldToCameraMatrix;
+        UnityEngine.Vector3 cpos = viewMatrix.MultiplyPoint(this.plane.position);
         // Plane normal is world down, moved into camera space.
-        UnityEngine.Vector3 cnormal = viewMatix.MultiplyVector(-UnityEngine.Vector3.up);
+        UnityEngine.Vector3 cnormal = viewMatrix.MultiplyVector(-UnityEngine.Vector3.up);
         cnormal.Normalize();
         UnityEngine.Vector4 cplane = cnormal;
         // w = -dot(n, p) puts the plane through cpos; n=(0,0,1), p=(0,0,5) gives w=-5.
