@@ -10,7 +10,7 @@ public class enemyattack2 : MonoBehaviour {
 	public virtual void OnBecameInvisible() {
 		var target = GameObject.FindWithTag("Player").transform;
 		// Re-enables chasing only while hidden and within 200 units; farther away it stays off.
-		if (!(Vector3.Distance(transform.position,target.position) >= 200)) ((Behaviour)GetComponent("enemyattack")).enabled = true;
+		if (Vector3.Distance(transform.position,target.position) < 200) ((Behaviour)GetComponent("enemyattack")).enabled = true;
 	}
 	public virtual void OnBecameVisible() {
 		((Behaviour)GetComponent("enemyattack")).enabled = false;

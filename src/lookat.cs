@@ -7,10 +7,10 @@ public class lookat : MonoBehaviour {
 	}
 	public virtual void Update () {
 		if (target == null) target = transform;
-		var target1 = GameObject.FindWithTag("Player").transform;
+		var player = GameObject.FindWithTag("Player").transform;
 		// Faces the player only within 30 units; farther away it keeps its last rotation.
-		if (!(Vector3.Distance(transform.position,target1.position) >= 30)) {
-			target = target1;
+		if (Vector3.Distance(transform.position,player.position) < 30) {
+			target = player;
 			transform.LookAt(target.position);
 		}
 	}
